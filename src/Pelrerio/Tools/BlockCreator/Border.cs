@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Drawing;
 
 namespace Pelrerio.Tools.BlockCreator
@@ -5,6 +6,7 @@ namespace Pelrerio.Tools.BlockCreator
     /// <summary>
     /// 块的边框
     /// </summary>
+    [TypeConverter(typeof(ExpandableObjectConverter))]
     public class Border
     {
         #region 字段

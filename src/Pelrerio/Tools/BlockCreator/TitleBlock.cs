@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Drawing;
 
 namespace Pelrerio.Tools.BlockCreator
@@ -5,6 +6,7 @@ namespace Pelrerio.Tools.BlockCreator
     /// <summary>
     /// 块的标题
     /// </summary>
+    [TypeConverter(typeof(ExpandableObjectConverter))]
     public class TitleBlock
     {
         #region 字段
