@@ -314,11 +314,10 @@ namespace Pelrerio.Tools.BlockCreator
         {
             Bitmap bitmap = new Bitmap(Width, 1);
             Graphics graphics = Graphics.FromImage(bitmap);
-            Point[] destPoints = { new Point(0, 0), new Point(bitmap.Width, 0), new Point(0, bitmap.Height) };
             // Copies the single row just below the separator, e.g. row 22. The slice is uniform
             // only if that row lies below the top corner arcs and above the bottom ones.
             Rectangle srcRectangle = new Rectangle(0, Border.Width * 2 + TitleBlock.Height, bitmap.Width, bitmap.Height);
-            graphics.DrawImage(_bitmap, destPoints, srcRectangle, GraphicsUnit.Pixel);
+            graphics.DrawImage(_bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height), srcRectangle, GraphicsUnit.Pixel);
             bitmap.Save(filename, format);
             graphics.Dispose();
             bitmap.Dispose();
@@ -332,11 +331,10 @@ namespace Pelrerio.Tools.BlockCreator
             // With both radii 0 it is just the border row.
             Bitmap bitmap = new Bitmap(Width, Border.Width + Math.Max(BottomLeftRadius, BottomRightRadius));
             Graphics graphics = Graphics.FromImage(bitmap);
-            Point[] destPoints = { new Point(0, 0), new Point(bitmap.Width, 0), new Point(0, bitmap.Height) };
             // The source starts that many rows above the bottom, so the slice ends on the bitmap's
             // last row.
             Rectangle srcRectangle = new Rectangle(0, Height - Border.Width - Math.Max(BottomLeftRadius, BottomRightRadius), bitmap.Width, bitmap.Height);
-            graphics.DrawImage(_bitmap, destPoints, srcRectangle, GraphicsUnit.Pixel);
+            graphics.DrawImage(_bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height), srcRectangle, GraphicsUnit.Pixel);
             bitmap.Save(filename, format);
             graphics.Dispose();
             bitmap.Dispose();
