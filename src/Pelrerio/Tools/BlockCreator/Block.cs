@@ -215,6 +215,7 @@ namespace Pelrerio.Tools.BlockCreator
             Brush brush = new SolidBrush(BackgroundColor);
             //背景填充
             _graphics.FillRectangle(brush, 0, 0, Width, Height);
+            brush.Dispose();
             //标题区域填充
             FillTitleBlock();
             //画边框
@@ -228,11 +229,14 @@ namespace Pelrerio.Tools.BlockCreator
             Pen pen = new Pen(Border.Color, Border.Width);
             // The fill covered the whole bitmap, so pixels outside the rounded corners keep the
             // background colour.
-            _graphics.DrawPath(pen, MakeRoundedRectanglePath(new Rectangle(0, 0, Width, Height), TopLeftRadius, TopRightRadius, BottomRightRadius, BottomLeftRadius));
+            GraphicsPath path = MakeRoundedRectanglePath(new Rectangle(0, 0, Width, Height), TopLeftRadius, TopRightRadius, BottomRightRadius, BottomLeftRadius);
+            _graphics.DrawPath(pen, path);
             // The separator sits on row Border.Width + TitleBlock.Height, e.g. 1 + 20 = row 21. It
             // runs from x 1 to Width - 2, inside the side borders.
             if (TitleBlock.Height > 0)
                 _graphics.DrawLine(pen, Border.Width, Border.Width + TitleBlock.Height, Width - Border.Width - 1, Border.Width + TitleBlock.Height);
+            path.Dispose();
+            pen.Dispose();
         }
         /// <summary>
         /// 填充标题区域
@@ -250,7 +254,10 @@ namespace Pelrerio.Tools.BlockCreator
             // background gap shows above the line.
             Rectangle backgroundTitleRectangle = new Rectangle(0, 0, Width, Border.Width + TitleBlock.Height + 1);
             // Only the top corners follow the block's radii; the strip's bottom edge stays square.
-            _graphics.FillPath(brush, MakeRoundedRectanglePath(backgroundTitleRectangle, TopLeftRadius, TopRightRadius, 0, 0));
+            GraphicsPath path = MakeRoundedRectanglePath(backgroundTitleRectangle, TopLeftRadius, TopRightRadius, 0, 0);
+            _graphics.FillPath(brush, path);
+            path.Dispose();
+            brush.Dispose();
         }
         /// <summary>
         /// 绘制一个带有圆角的矩形区域路径
